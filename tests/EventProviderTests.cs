@@ -13,6 +13,7 @@ namespace StClientLib.Tests
     {
         private readonly StClient client = new StClient();
         private readonly _IStClient_Event events;
+        private readonly Dictionary<string, List<object[]>> received = AllEvents.ToDictionary(e => e.Name, e => new List<object[]>());
         private int calls;
 
         public EventProviderTests()
@@ -52,6 +53,18 @@ namespace StClientLib.Tests
                 Enum.ToObject(p.ParameterType, i + 1)).ToArray();
         }
 
+        /// <summary>Subscribes a recorder into received to every event, through _IStClient_Event.</summary>
+        private Dictionary<EventInfo, Delegate> SubscribeAll()
+        {
+            Dictionary<EventInfo, Delegate> handlers = AllEvents.ToDictionary(e => e, e => Recorder(e, this.received[e.Name]));
+            foreach (KeyValuePair<EventInfo, Delegate> handler in handlers)
+            {
+                handler.Key.AddEventHandler(this.events, handler.Value);
+            }
+
+            return handlers;
+        }
+
         private void OnConnected()
         {
             this.calls++;
@@ -88,11 +101,7 @@ namespace StClientLib.Tests
         [Fact]
         public void Subscribe_AdvisesASinkForEveryAddOnOneLookup()
         {
-            foreach (EventInfo e in AllEvents)
-            {
-                e.AddEventHandler(this.events, Recorder(e, new List<object[]>()));
-            }
-
+            this.SubscribeAll();
             Assert.Equal(23, this.client.SinkCount);
             this.events.Connected += this.OnConnected;
             this.Add(this.OnConnected);
@@ -105,35 +114,25 @@ namespace StClientLib.Tests
         [Fact]
         public void Receive_EveryEventReachesItsOwnHandlersWithEveryArgument()
         {
-            Dictionary<string, List<object[]>> received = AllEvents.ToDictionary(e => e.Name, e => new List<object[]>());
-            foreach (EventInfo e in AllEvents)
-            {
-                e.AddEventHandler(this.events, Recorder(e, received[e.Name]));
-            }
-
+            this.SubscribeAll();
             foreach (MethodInfo method in typeof(_IStClient).GetMethods())
             {
                 object[] sent = Arguments(method);
                 this.client.Raise(sink => method.Invoke(sink, sent));
-                Assert.Equal(sent, Assert.Single(received[method.Name]));
-                received[method.Name].Clear();
-                Assert.All(received.Values, Assert.Empty);
+                Assert.Equal(sent, Assert.Single(this.received[method.Name]));
+                this.received[method.Name].Clear();
+                Assert.All(this.received.Values, Assert.Empty);
             }
         }
 
         [Fact]
         public void Unsubscribe_EveryEventTakesOutOnlyItsOwnSink()
         {
-            Dictionary<string, Delegate> handlers = AllEvents.ToDictionary(e => e.Name, e => Recorder(e, new List<object[]>()));
-            foreach (EventInfo e in AllEvents)
-            {
-                e.AddEventHandler(this.events, handlers[e.Name]);
-            }
-
+            Dictionary<EventInfo, Delegate> handlers = this.SubscribeAll();
             int left = 23;
-            foreach (EventInfo e in AllEvents)
+            foreach (KeyValuePair<EventInfo, Delegate> handler in handlers)
             {
-                e.RemoveEventHandler(this.events, handlers[e.Name]);
+                handler.Key.RemoveEventHandler(this.events, handler.Value);
                 Assert.Equal(--left, this.client.SinkCount);
             }
 
