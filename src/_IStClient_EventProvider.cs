@@ -165,17 +165,15 @@ namespace StClientLib
         }
 
         /// <summary>
-        /// Looks up the connection point for the event interface identified by the Guid below, then
+        /// Looks up the connection point for the event interface _IStClient by its Guid, then
         /// starts an empty helper list. It runs only while m_ConnectionPoint is null and always
         /// under the caller's lock. FindConnectionPoint reports failure as an exception. In that
         /// case m_ConnectionPoint stays null and the next add tries again.
         /// </summary>
         private void Init()
         {
-            global::System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
-            System.Guid tmp = new System.Guid(new byte[] { 0xd8, 0x53, 0x85, 0x85, 0xbb, 0x9b, 0x83, 0x41, 0xbb, 0x13, 0x78, 0x5, 0xa1, 0x2f, 0xec, 0x9c });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-            this.m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            System.Guid sourceInterfaceId = typeof(global::StClientLib._IStClient).GUID;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref sourceInterfaceId, out this.m_ConnectionPoint);
             // A new list is made here, so helpers from before a release are never mixed with a
             // newly found connection point.
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
