@@ -197,12 +197,10 @@ namespace StClientLib
                 }
 
                 global::StClientLib._IStClient_SinkHelper helper = new global::StClientLib._IStClient_SinkHelper();
-                int cookie = 0;
                 // Advise returns the cookie that Unadvise needs later. The helper is the only
                 // record of which advise belongs to which handler, so the cookie is kept there. If
                 // Advise throws, the helper never reaches the list.
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 // Only this delegate field is set on the helper. The remove methods rely on the
                 // other fields staying null so they can skip helpers made for other events.
                 helper.m_ConnectedDelegate = handler;
@@ -286,9 +284,7 @@ namespace StClientLib
                 }
 
                 global::StClientLib._IStClient_SinkHelper helper = new global::StClientLib._IStClient_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_DisconnectedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -352,9 +348,7 @@ namespace StClientLib
                 }
 
                 global::StClientLib._IStClient_SinkHelper helper = new global::StClientLib._IStClient_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_UpdateQuoteDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -416,9 +410,7 @@ namespace StClientLib
                 }
 
                 global::StClientLib._IStClient_SinkHelper helper = new global::StClientLib._IStClient_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_UpdateBidAskDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -481,9 +473,7 @@ namespace StClientLib
                 }
 
                 global::StClientLib._IStClient_SinkHelper helper = new global::StClientLib._IStClient_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_AddTickDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -546,9 +536,7 @@ namespace StClientLib
                 }
 
                 global::StClientLib._IStClient_SinkHelper helper = new global::StClientLib._IStClient_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_AddTickHistoryDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -610,9 +598,7 @@ namespace StClientLib
                 }
 
                 global::StClientLib._IStClient_SinkHelper helper = new global::StClientLib._IStClient_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_AddBarDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -675,9 +661,7 @@ namespace StClientLib
                 }
 
                 global::StClientLib._IStClient_SinkHelper helper = new global::StClientLib._IStClient_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_SetPortfolioDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -739,9 +723,7 @@ namespace StClientLib
                 }
 
                 global::StClientLib._IStClient_SinkHelper helper = new global::StClientLib._IStClient_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_AddTradeDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -804,9 +786,7 @@ namespace StClientLib
                 }
 
                 global::StClientLib._IStClient_SinkHelper helper = new global::StClientLib._IStClient_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_UpdateOrderDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -868,9 +848,7 @@ namespace StClientLib
                 }
 
                 global::StClientLib._IStClient_SinkHelper helper = new global::StClientLib._IStClient_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_UpdatePositionDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -933,9 +911,7 @@ namespace StClientLib
                 }
 
                 global::StClientLib._IStClient_SinkHelper helper = new global::StClientLib._IStClient_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_AddSymbolDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -997,9 +973,7 @@ namespace StClientLib
                 }
 
                 global::StClientLib._IStClient_SinkHelper helper = new global::StClientLib._IStClient_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OrderSucceededDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -1061,9 +1035,7 @@ namespace StClientLib
                 }
 
                 global::StClientLib._IStClient_SinkHelper helper = new global::StClientLib._IStClient_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OrderFailedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -1125,9 +1097,7 @@ namespace StClientLib
                 }
 
                 global::StClientLib._IStClient_SinkHelper helper = new global::StClientLib._IStClient_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_AddPortfolioDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -1189,9 +1159,7 @@ namespace StClientLib
                 }
 
                 global::StClientLib._IStClient_SinkHelper helper = new global::StClientLib._IStClient_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_SetSubscribtionCheckReultDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -1253,9 +1221,7 @@ namespace StClientLib
                 }
 
                 global::StClientLib._IStClient_SinkHelper helper = new global::StClientLib._IStClient_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_SetMyTradeDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -1317,9 +1283,7 @@ namespace StClientLib
                 }
 
                 global::StClientLib._IStClient_SinkHelper helper = new global::StClientLib._IStClient_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_SetMyOrderDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -1381,9 +1345,7 @@ namespace StClientLib
                 }
 
                 global::StClientLib._IStClient_SinkHelper helper = new global::StClientLib._IStClient_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_SetMyClosePosDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -1445,9 +1407,7 @@ namespace StClientLib
                 }
 
                 global::StClientLib._IStClient_SinkHelper helper = new global::StClientLib._IStClient_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OrderCancelSucceededDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -1509,9 +1469,7 @@ namespace StClientLib
                 }
 
                 global::StClientLib._IStClient_SinkHelper helper = new global::StClientLib._IStClient_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OrderCancelFailedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -1573,9 +1531,7 @@ namespace StClientLib
                 }
 
                 global::StClientLib._IStClient_SinkHelper helper = new global::StClientLib._IStClient_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OrderMoveSucceededDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -1637,9 +1593,7 @@ namespace StClientLib
                 }
 
                 global::StClientLib._IStClient_SinkHelper helper = new global::StClientLib._IStClient_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OrderMoveFailedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
