@@ -241,7 +241,7 @@ namespace StClientLib
                     global::StClientLib._IStClient_SinkHelper helper = ((global::StClientLib._IStClient_SinkHelper)(this.m_aEventSinkHelpers[index]));
                     // The null test skips helpers created for other events, whose Connected field
                     // was never set.
-                    if ((helper.m_ConnectedDelegate != null) && (helper.m_ConnectedDelegate.Equals(handler) == true))
+                    if ((helper.m_ConnectedDelegate != null) && (helper.m_ConnectedDelegate.Equals(handler)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -314,7 +314,7 @@ namespace StClientLib
                 do
                 {
                     global::StClientLib._IStClient_SinkHelper helper = ((global::StClientLib._IStClient_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                    if ((helper.m_DisconnectedDelegate != null) && (helper.m_DisconnectedDelegate.Equals(handler) == true))
+                    if ((helper.m_DisconnectedDelegate != null) && (helper.m_DisconnectedDelegate.Equals(handler)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -377,7 +377,7 @@ namespace StClientLib
                 do
                 {
                     global::StClientLib._IStClient_SinkHelper helper = ((global::StClientLib._IStClient_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                    if ((helper.m_UpdateQuoteDelegate != null) && (helper.m_UpdateQuoteDelegate.Equals(handler) == true))
+                    if ((helper.m_UpdateQuoteDelegate != null) && (helper.m_UpdateQuoteDelegate.Equals(handler)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -439,7 +439,7 @@ namespace StClientLib
                 do
                 {
                     global::StClientLib._IStClient_SinkHelper helper = ((global::StClientLib._IStClient_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                    if ((helper.m_UpdateBidAskDelegate != null) && (helper.m_UpdateBidAskDelegate.Equals(handler) == true))
+                    if ((helper.m_UpdateBidAskDelegate != null) && (helper.m_UpdateBidAskDelegate.Equals(handler)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -502,7 +502,7 @@ namespace StClientLib
                 do
                 {
                     global::StClientLib._IStClient_SinkHelper helper = ((global::StClientLib._IStClient_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                    if ((helper.m_AddTickDelegate != null) && (helper.m_AddTickDelegate.Equals(handler) == true))
+                    if ((helper.m_AddTickDelegate != null) && (helper.m_AddTickDelegate.Equals(handler)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -565,7 +565,7 @@ namespace StClientLib
                 do
                 {
                     global::StClientLib._IStClient_SinkHelper helper = ((global::StClientLib._IStClient_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                    if ((helper.m_AddTickHistoryDelegate != null) && (helper.m_AddTickHistoryDelegate.Equals(handler) == true))
+                    if ((helper.m_AddTickHistoryDelegate != null) && (helper.m_AddTickHistoryDelegate.Equals(handler)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -627,7 +627,7 @@ namespace StClientLib
                 do
                 {
                     global::StClientLib._IStClient_SinkHelper helper = ((global::StClientLib._IStClient_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                    if ((helper.m_AddBarDelegate != null) && (helper.m_AddBarDelegate.Equals(handler) == true))
+                    if ((helper.m_AddBarDelegate != null) && (helper.m_AddBarDelegate.Equals(handler)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -690,7 +690,7 @@ namespace StClientLib
                 do
                 {
                     global::StClientLib._IStClient_SinkHelper helper = ((global::StClientLib._IStClient_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                    if ((helper.m_SetPortfolioDelegate != null) && (helper.m_SetPortfolioDelegate.Equals(handler) == true))
+                    if ((helper.m_SetPortfolioDelegate != null) && (helper.m_SetPortfolioDelegate.Equals(handler)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -752,7 +752,7 @@ namespace StClientLib
                 do
                 {
                     global::StClientLib._IStClient_SinkHelper helper = ((global::StClientLib._IStClient_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                    if ((helper.m_AddTradeDelegate != null) && (helper.m_AddTradeDelegate.Equals(handler) == true))
+                    if ((helper.m_AddTradeDelegate != null) && (helper.m_AddTradeDelegate.Equals(handler)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -815,7 +815,7 @@ namespace StClientLib
                 do
                 {
                     global::StClientLib._IStClient_SinkHelper helper = ((global::StClientLib._IStClient_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                    if ((helper.m_UpdateOrderDelegate != null) && (helper.m_UpdateOrderDelegate.Equals(handler) == true))
+                    if ((helper.m_UpdateOrderDelegate != null) && (helper.m_UpdateOrderDelegate.Equals(handler)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -877,7 +877,7 @@ namespace StClientLib
                 do
                 {
                     global::StClientLib._IStClient_SinkHelper helper = ((global::StClientLib._IStClient_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                    if ((helper.m_UpdatePositionDelegate != null) && (helper.m_UpdatePositionDelegate.Equals(handler) == true))
+                    if ((helper.m_UpdatePositionDelegate != null) && (helper.m_UpdatePositionDelegate.Equals(handler)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -940,7 +940,7 @@ namespace StClientLib
                 do
                 {
                     global::StClientLib._IStClient_SinkHelper helper = ((global::StClientLib._IStClient_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                    if ((helper.m_AddSymbolDelegate != null) && (helper.m_AddSymbolDelegate.Equals(handler) == true))
+                    if ((helper.m_AddSymbolDelegate != null) && (helper.m_AddSymbolDelegate.Equals(handler)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -1001,7 +1001,7 @@ namespace StClientLib
                 do
                 {
                     global::StClientLib._IStClient_SinkHelper helper = ((global::StClientLib._IStClient_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                    if ((helper.m_OrderSucceededDelegate != null) && (helper.m_OrderSucceededDelegate.Equals(handler) == true))
+                    if ((helper.m_OrderSucceededDelegate != null) && (helper.m_OrderSucceededDelegate.Equals(handler)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -1064,7 +1064,7 @@ namespace StClientLib
                 do
                 {
                     global::StClientLib._IStClient_SinkHelper helper = ((global::StClientLib._IStClient_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                    if ((helper.m_OrderFailedDelegate != null) && (helper.m_OrderFailedDelegate.Equals(handler) == true))
+                    if ((helper.m_OrderFailedDelegate != null) && (helper.m_OrderFailedDelegate.Equals(handler)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -1126,7 +1126,7 @@ namespace StClientLib
                 do
                 {
                     global::StClientLib._IStClient_SinkHelper helper = ((global::StClientLib._IStClient_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                    if ((helper.m_AddPortfolioDelegate != null) && (helper.m_AddPortfolioDelegate.Equals(handler) == true))
+                    if ((helper.m_AddPortfolioDelegate != null) && (helper.m_AddPortfolioDelegate.Equals(handler)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -1188,7 +1188,7 @@ namespace StClientLib
                 do
                 {
                     global::StClientLib._IStClient_SinkHelper helper = ((global::StClientLib._IStClient_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                    if ((helper.m_SetSubscribtionCheckReultDelegate != null) && (helper.m_SetSubscribtionCheckReultDelegate.Equals(handler) == true))
+                    if ((helper.m_SetSubscribtionCheckReultDelegate != null) && (helper.m_SetSubscribtionCheckReultDelegate.Equals(handler)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -1250,7 +1250,7 @@ namespace StClientLib
                 do
                 {
                     global::StClientLib._IStClient_SinkHelper helper = ((global::StClientLib._IStClient_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                    if ((helper.m_SetMyTradeDelegate != null) && (helper.m_SetMyTradeDelegate.Equals(handler) == true))
+                    if ((helper.m_SetMyTradeDelegate != null) && (helper.m_SetMyTradeDelegate.Equals(handler)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -1312,7 +1312,7 @@ namespace StClientLib
                 do
                 {
                     global::StClientLib._IStClient_SinkHelper helper = ((global::StClientLib._IStClient_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                    if ((helper.m_SetMyOrderDelegate != null) && (helper.m_SetMyOrderDelegate.Equals(handler) == true))
+                    if ((helper.m_SetMyOrderDelegate != null) && (helper.m_SetMyOrderDelegate.Equals(handler)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -1374,7 +1374,7 @@ namespace StClientLib
                 do
                 {
                     global::StClientLib._IStClient_SinkHelper helper = ((global::StClientLib._IStClient_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                    if ((helper.m_SetMyClosePosDelegate != null) && (helper.m_SetMyClosePosDelegate.Equals(handler) == true))
+                    if ((helper.m_SetMyClosePosDelegate != null) && (helper.m_SetMyClosePosDelegate.Equals(handler)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -1436,7 +1436,7 @@ namespace StClientLib
                 do
                 {
                     global::StClientLib._IStClient_SinkHelper helper = ((global::StClientLib._IStClient_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                    if ((helper.m_OrderCancelSucceededDelegate != null) && (helper.m_OrderCancelSucceededDelegate.Equals(handler) == true))
+                    if ((helper.m_OrderCancelSucceededDelegate != null) && (helper.m_OrderCancelSucceededDelegate.Equals(handler)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -1498,7 +1498,7 @@ namespace StClientLib
                 do
                 {
                     global::StClientLib._IStClient_SinkHelper helper = ((global::StClientLib._IStClient_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                    if ((helper.m_OrderCancelFailedDelegate != null) && (helper.m_OrderCancelFailedDelegate.Equals(handler) == true))
+                    if ((helper.m_OrderCancelFailedDelegate != null) && (helper.m_OrderCancelFailedDelegate.Equals(handler)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -1560,7 +1560,7 @@ namespace StClientLib
                 do
                 {
                     global::StClientLib._IStClient_SinkHelper helper = ((global::StClientLib._IStClient_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                    if ((helper.m_OrderMoveSucceededDelegate != null) && (helper.m_OrderMoveSucceededDelegate.Equals(handler) == true))
+                    if ((helper.m_OrderMoveSucceededDelegate != null) && (helper.m_OrderMoveSucceededDelegate.Equals(handler)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -1622,7 +1622,7 @@ namespace StClientLib
                 do
                 {
                     global::StClientLib._IStClient_SinkHelper helper = ((global::StClientLib._IStClient_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                    if ((helper.m_OrderMoveFailedDelegate != null) && (helper.m_OrderMoveFailedDelegate.Equals(handler) == true))
+                    if ((helper.m_OrderMoveFailedDelegate != null) && (helper.m_OrderMoveFailedDelegate.Equals(handler)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
